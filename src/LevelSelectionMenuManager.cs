@@ -18,10 +18,10 @@ public class LevelSelectionMenuManager : MonoBehaviour {
 	}
     public void RefreshStatus()
     {
-        // Opens on the page holding the highest unlocked level of the first episode: with eight
+        // Opens on the page holding the highest unlocked level of the current episode: with eight
         // per page, level 9 gives (9 - 1) / 8 = page 1. The index is not checked against
         // panels.Length.
-        int currPanel = (UserPrefs.unlockLevelsArrays[0] - 1) / levelsPerPanel;
+        int currPanel = (UserPrefs.unlockLevelsArrays[UserPrefs.currentEpisode - 1] - 1) / levelsPerPanel;
         currentPanel = currPanel;
         for (int i = 0; i < panels.Length; i++)
         {
