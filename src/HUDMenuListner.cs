@@ -241,6 +241,11 @@ public class HUDMenuListner : MonoBehaviour {
         isYawRight = false;
         isPitchDown = false;
         isPitchUp = false;
+        isAimVertical = false;
+        isAimHorrizontal = false;
+        IsExtinguishing = false;
+        yawPressedTime = 0.0f;
+        pitchPressedTime = 0.0f;
     }
     #region Button events
     public void Toggle_Extinguishing(bool b)
@@ -359,6 +364,7 @@ public class HUDMenuListner : MonoBehaviour {
     {
         animationTimeLimit = time;
         activityTime = time;
+        isSoundSet = false;
         if (isMiniGameTimer)
         {
             activityTimerBoxMiniGame.SetActive(true);
@@ -458,9 +464,10 @@ public class HUDMenuListner : MonoBehaviour {
 
     public void EnablePlayerControls()
     {
-        // The Canvas is enabled before the joystick is activated so it is visible right away.
-        joystick.GetComponentInParent<Canvas>().enabled = true;
+        // The joystick is activated before its Canvas is looked up: on some engine versions the
+        // lookup finds nothing from an inactive object.
         joystick.SetActive(true);
+        joystick.GetComponentInParent<Canvas>().enabled = true;
         DisableVehicleControls();
         Map.SetActive(false);
         sirenBtn.SetActive(false);
@@ -505,7 +512,7 @@ public class HUDMenuListner : MonoBehaviour {
     }
     public void showDialogueAtEnd(string text)
     {
-      
+        DialogueBox.SetActive(true);
         Invoke("disableDialogueBox", 9);
     }
     public void disableDialogueBox()
@@ -781,6 +788,7 @@ public class HUDMenuListner : MonoBehaviour {
     {
         isActivityTimer = false;
         activityTimerBox.SetActive(false);
+        GameManager.Instance.ChangeState(GameManager.SoundState.STOPLOOP);
     }
     #endregion
     public void turnOnSiren()

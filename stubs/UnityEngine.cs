@@ -48,7 +48,8 @@ namespace UnityEngine
 
         public T[] GetComponents<T>() => components.OfType<T>().ToArray();
 
-        public T GetComponentInParent<T>() where T : class => GetComponent<T>() ?? (transform.parent == null ? default : transform.parent.gameObject.GetComponentInParent<T>());
+        /// <summary>Finds nothing when called on an inactive object, as engine versions before includeInactive do.</summary>
+        public T GetComponentInParent<T>() where T : class => !activeInHierarchy ? default : GetComponent<T>() ?? (transform.parent == null ? default : transform.parent.gameObject.GetComponentInParent<T>());
 
         /// <summary>Calls the named method on every MonoBehaviour of this object, private ones too; the value picks the overload.</summary>
         public void SendMessage(string methodName, object value = null)

@@ -9,7 +9,9 @@ public class HudTests : SceneTest
     public void LevelStartSetsUpTheLevel(int episode, int level, bool sound)
     {
         Load("currentEpisode=" + episode, "unlockLevelsArrays=3,3", "isSound=" + sound);
-        HUDMenuListner.isAccel = HUDMenuListner.isYawLeft = true;
+        // What the last level left: a held button, a spraying hose and its aim.
+        HUDMenuListner.isAccel = HUDMenuListner.isYawLeft = HUDMenuListner.IsExtinguishing = HUDMenuListner.isAimVertical = HUDMenuListner.isAimHorrizontal = true;
+        HUDMenuListner.yawPressedTime = HUDMenuListner.pitchPressedTime = 1;
         Send(level.ToString(), "OnClick");
 
         Assert.Equal(sound ? 1 : 0, Count("Audio: play gamePlayMusic (loop)"));
@@ -18,6 +20,8 @@ public class HudTests : SceneTest
         Assert.Same(objects["Play"], SubMenusManager.Instance.hud);
         Assert.Equal(GameManager.GameState.GAMEPLAY, State);
         Assert.False(HUDMenuListner.isAccel || HUDMenuListner.isYawLeft || HUDMenuListner.startTime);
+        Assert.False(HUDMenuListner.IsExtinguishing || HUDMenuListner.isAimVertical || HUDMenuListner.isAimHorrizontal);
+        Assert.Equal((0f, 0f), (HUDMenuListner.yawPressedTime, HUDMenuListner.pitchPressedTime));
     }
 
     [Fact]
@@ -141,6 +145,13 @@ public class HudTests : SceneTest
         Assert.False(Active("activityTimerBox") || Hud.isActivityTimer);
         Send("Play", "startActivityTimer");
         Assert.True(Active("activityTimerBox") && Hud.isActivityTimer);
+
+        // An activity done before zero stops the tick.
+        Play(1);
+        Send("Play", "startReachCheckpointTimer", 3f);
+        Engine.Run(1);
+        Send("Play", "doActvity");
+        Assert.Equal(2, Count("Audio: stop clockTick"));
     }
 
     [Fact]
@@ -224,16 +235,17 @@ public class HudTests : SceneTest
     public void DialogueBoxShowsAfterHalfASecondAndHidesAtTheEnd()
     {
         Play(1);
+        Send("Play", "showDialogueAtEnd", "bye");
+        Assert.True(Active("DialogueBox"));
+        Engine.Run(8.9f);
+        Assert.True(Active("DialogueBox"));
+        Engine.Run(0.2f);
+        Assert.False(Active("DialogueBox"));
         Send("Play", "showDialogue", "hello");
         Engine.Run(0.48f);
         Assert.False(Active("DialogueBox"));
         Engine.Run(0.04f);
         Assert.True(Active("DialogueBox"));
-        Send("Play", "showDialogueAtEnd", "bye");
-        Engine.Run(8.9f);
-        Assert.True(Active("DialogueBox"));
-        Engine.Run(0.2f);
-        Assert.False(Active("DialogueBox"));
         Send("Play", "showDialogue", "again");
         Engine.Run(1);
         Send("Play", "disableDialogueBox");
