@@ -21,11 +21,10 @@ public class LevelSelectionMenuManager : MonoBehaviour {
         // Opens on the page holding the highest unlocked level of the current episode: with eight
         // per page, level 9 gives (9 - 1) / 8 = page 1. The index is not checked against
         // panels.Length.
-        int currPanel = (UserPrefs.unlockLevelsArrays[UserPrefs.currentEpisode - 1] - 1) / levelsPerPanel;
-        currentPanel = currPanel;
+        currentPanel = (UserPrefs.unlockLevelsArrays[UserPrefs.currentEpisode - 1] - 1) / levelsPerPanel;
         for (int i = 0; i < panels.Length; i++)
         {
-            if (i == currPanel)
+            if (i == currentPanel)
             {
                 panels[i].SetActive(true);
             }
@@ -60,7 +59,7 @@ public class LevelSelectionMenuManager : MonoBehaviour {
     {
         panels[currentPanel].SetActive(false);
         // Wraps from the first page to the last.
-        currentPanel = (currentPanel == 0) ? currentPanel = panels.Length - 1 : currentPanel - 1;
+        currentPanel = (currentPanel == 0) ? panels.Length - 1 : currentPanel - 1;
         panels[currentPanel].SetActive(true);
         // Reset to the origin first, so MoveFrom slides from 700 units to the side back to the
         // centre, even after a quick second click.
@@ -73,7 +72,7 @@ public class LevelSelectionMenuManager : MonoBehaviour {
     {
         panels[currentPanel].SetActive(false);
         // Wraps from the last page to the first.
-        currentPanel = (currentPanel == panels.Length - 1) ? currentPanel = 0 : currentPanel + 1;
+        currentPanel = (currentPanel == panels.Length - 1) ? 0 : currentPanel + 1;
         panels[currentPanel].SetActive(true);
         panels[currentPanel].transform.localPosition = new Vector3(0, 0, 0);
         iTween.MoveFrom(panels[currentPanel], iTween.Hash("x", 700, "time", 1.3f, "isLocal", true, "easeType", iTween.EaseType.easeOutCubic));
