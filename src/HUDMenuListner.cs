@@ -218,7 +218,7 @@ public class HUDMenuListner : MonoBehaviour {
 
         // The level number is one-based, matching the episode/level indexing used for timePerLevel
         // just below.
-        GAManager.Instance.LogProgressionEvent(GameAnalyticsSDK.GAProgressionStatus.Start, "LevelStart", "indoor","Level"+ UserPrefs.currentLevel+"");
+        GAManager.Instance.LogProgressionEvent(GameAnalyticsSDK.GAProgressionStatus.Start, "LevelStart", "indoor","Level"+ UserPrefs.currentLevel);
         GameManager.Instance.ChangeState(GameManager.GameState.GAMEPLAY);
 
         HasFallen = false;
